@@ -1,7 +1,7 @@
 using MainModule.Views;
 using Microsoft.Practices.Composite.Modularity;
 using Microsoft.Practices.Composite.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 
 
 namespace MainModule

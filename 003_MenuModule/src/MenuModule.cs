@@ -1,6 +1,6 @@
 using Microsoft.Practices.Composite.Modularity;
 using Microsoft.Practices.Composite.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using MenuModule.ViewModels;
 using MenuModule.Views;
 using Microsoft.Practices.Composite.Events;

@@ -2,7 +2,7 @@ namespace MainModule.Views
 {
     using System.Windows.Controls;
     using ViewModels;
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     /// <summary>
     /// Interaction logic for MainView.xaml

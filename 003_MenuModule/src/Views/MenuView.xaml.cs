@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Microsoft.Practices.Unity;
+using Unity;
 using MenuModule.ViewModels;
 
 
