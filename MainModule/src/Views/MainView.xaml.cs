@@ -17,7 +17,7 @@ namespace MainModule.Views
             // InitializeComponent must run first so the named grid exists before the data context
             // is set.
             this.InitializeComponent();
-            { this.DataContext = container.Resolve<MainViewModel>(); }
+            this.DataContext = container.Resolve<MainViewModel>();
         }
     }
 }
