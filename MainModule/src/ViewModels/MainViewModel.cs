@@ -62,14 +62,16 @@ namespace MainModule.ViewModels
                 // Repeats the index, e.g. i = 7 gives "77 Downing Street".
                 tempRO.myAddress = (i.ToString()+ i.ToString() + " Downing Street");
                 // True for even ids, so 0, 2, 4 are marked and 1, 3, 5 are not.
-                tempRO.amIHere = (i % 2 != 0) ? false : true;
+                tempRO.amIHere = i % 2 == 0;
                 this._myCollection.Add(tempRO);
             }
         }
 
 
-        #region BaseClass
-        public event PropertyChangedEventHandler PropertyChanged;        public void OnPropertyChanged(string propertyName)
+        #region INotify
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public void OnPropertyChanged(string propertyName)
         {
             // A null or empty name is rejected rather than raised as an all-properties change.
             if (string.IsNullOrEmpty(propertyName))
